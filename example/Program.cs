@@ -60,7 +60,8 @@ public static class Program
         {
             case "touch":
             case "slide":
-                var at = Camera.main.WorldToScreenPoint(Engine.objects.First(o => o.name == arg).transform.position);
+                var target = Engine.objects.FirstOrDefault(o => o.name == arg) ?? throw new ArgumentException("no object named " + arg);
+                var at = Camera.main.WorldToScreenPoint(target.transform.position);
                 finger = new Vector2(at.x, at.y);
                 Input.touch = new Touch { phase = words[0] == "touch" ? TouchPhase.Began : TouchPhase.Moved, position = finger };
                 break;
