@@ -260,7 +260,11 @@ namespace UnityEngine
         public static void Frame(float seconds)
         {
             time += seconds;
-            objects.RemoveAll(o => doomed.TryGetValue(o, out var due) && due <= time);
+            foreach (var gone in doomed.Where(d => d.Value <= time).Select(d => d.Key).ToList())
+            {
+                objects.Remove(gone);
+                doomed.Remove(gone);
+            }
             try
             {
                 foreach (var script in objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
