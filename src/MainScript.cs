@@ -756,9 +756,10 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         MainBtn[9].GetComponent<Image>().sprite=Wr;
         }
      
-      // The second row is checked after the main-key chain in separate ifs. These run whenever the
-      // collider is named BBk, regardless of the chain above.
-      if (raycastHit2D.collider.name=="BB1")
+      // The second row is checked after the main-key chain in separate ifs. These run when the
+      // collider is named BBk, regardless of the chain above, on a new touch or once the key's clip
+      // has ended.
+      if (raycastHit2D.collider.name=="BB1" && (t.phase==TouchPhase.Began || ChildBtn[0].GetComponent<AudioSource>().isPlaying==false))
      {
         // BBk uses index k-1 both for ChildBtn and for the clip list. The second row therefore
         // replays the first seven notes of the current instrument, and ChildBtn needs at least 7
@@ -766,8 +767,8 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         int n=0;
          if(Main=="Piano")
         {
-     // There is no isPlaying check on this row. Each Began or Moved frame over the key calls Play
-     // again, and Play restarts the clip from the start.
+     // A new touch restarts the clip from the start. A finger resting or sliding on the key (Moved)
+     // lets it play through, as the isPlaying guard on the if above skips the row until it ends.
      ChildBtn[n].GetComponent<AudioSource>().clip=PianoMain[n];
      ChildBtn[n].GetComponent<AudioSource>().Play();
         }
@@ -816,7 +817,7 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         MainBtn[9].GetComponent<Image>().sprite=Wr;
 
       }
-        if (raycastHit2D.collider.name=="BB2")
+        if (raycastHit2D.collider.name=="BB2" && (t.phase==TouchPhase.Began || ChildBtn[1].GetComponent<AudioSource>().isPlaying==false))
      {
         int n=1;
          if(Main=="Piano")
@@ -868,7 +869,7 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         MainBtn[9].GetComponent<Image>().sprite=Wr;
 
       }
-       if (raycastHit2D.collider.name=="BB3")
+       if (raycastHit2D.collider.name=="BB3" && (t.phase==TouchPhase.Began || ChildBtn[2].GetComponent<AudioSource>().isPlaying==false))
      {
         int n=2;
          if(Main=="Piano")
@@ -920,7 +921,7 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         MainBtn[9].GetComponent<Image>().sprite=Wr;
 
       }
-       if (raycastHit2D.collider.name=="BB4")
+       if (raycastHit2D.collider.name=="BB4" && (t.phase==TouchPhase.Began || ChildBtn[3].GetComponent<AudioSource>().isPlaying==false))
      {
         int n=3;
          if(Main=="Piano")
@@ -971,7 +972,7 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         MainBtn[9].GetComponent<Image>().sprite=Wr;
 
       }
-       if (raycastHit2D.collider.name=="BB5")
+       if (raycastHit2D.collider.name=="BB5" && (t.phase==TouchPhase.Began || ChildBtn[4].GetComponent<AudioSource>().isPlaying==false))
      {
         int n=4;
          if(Main=="Piano")
@@ -1022,7 +1023,7 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         MainBtn[9].GetComponent<Image>().sprite=Wr;
 
       }
-       if (raycastHit2D.collider.name=="BB6")
+       if (raycastHit2D.collider.name=="BB6" && (t.phase==TouchPhase.Began || ChildBtn[5].GetComponent<AudioSource>().isPlaying==false))
      {
         int n=5;
          if(Main=="Piano")
@@ -1073,7 +1074,7 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
         MainBtn[9].GetComponent<Image>().sprite=Wr;
 
       }
-       if (raycastHit2D.collider.name=="BB7")
+       if (raycastHit2D.collider.name=="BB7" && (t.phase==TouchPhase.Began || ChildBtn[6].GetComponent<AudioSource>().isPlaying==false))
      {
         int n=6;
          if(Main=="Piano")

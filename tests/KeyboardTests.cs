@@ -114,9 +114,12 @@ public class KeyboardTests
     }
 
     [Fact]
-    public void SecondRowRestartsItsClipOnEverySlide()
+    public void SecondRowPlaysThroughUnderASlidingFingerButRestartsOnATouch()
     {
+        // A restart at 0.5 s would still sound at 1.1 s.
         Do("touch BB3", "wait 0.5", "slide BB3", "wait 0.6");
+        Assert.False(script.ChildBtn[2].GetComponent<AudioSource>().isPlaying);
+        Do("touch BB3", "wait 0.5", "touch BB3", "wait 0.6");
         AssertPlays(script.ChildBtn[2], "Piano 3");
     }
 
