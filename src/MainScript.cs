@@ -59,10 +59,10 @@ if(t.phase==TouchPhase.Began||t.phase==TouchPhase.Moved)
  // devices. It must be converted to world space because the raycast below works on 2D colliders in
  // world units.
  Vector3 mouse=  Camera.main.ScreenToWorldPoint(Input.mousePosition);
-     Vector2 touchpospoition=new Vector2(mouse.x,mouse.y);
+     Vector2 touchPosition=new Vector2(mouse.x,mouse.y);
      // A zero direction turns the raycast into a point query, returning whichever 2D collider lies
      // under the finger.
-     RaycastHit2D raycastHit2D=Physics2D.Raycast(touchpospoition,Vector2.zero);
+     RaycastHit2D raycastHit2D=Physics2D.Raycast(touchPosition,Vector2.zero);
      // Keys are told apart only by their GameObject names. Renaming a key in the scene silently
      // disconnects it from this code.
      if(raycastHit2D==true && raycastHit2D.collider!=null){
@@ -1137,8 +1137,8 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
 if(t.phase==TouchPhase.Ended)
 {
       Vector3 mouse=  Camera.main.ScreenToWorldPoint(Input.mousePosition);
-     Vector2 touchpospoition=new Vector2(mouse.x,mouse.y);
-     RaycastHit2D raycastHit2D=Physics2D.Raycast(touchpospoition,Vector2.zero);
+     Vector2 touchPosition=new Vector2(mouse.x,mouse.y);
+     RaycastHit2D raycastHit2D=Physics2D.Raycast(touchPosition,Vector2.zero);
      if(raycastHit2D==true && raycastHit2D.collider!=null){
 // Only B1 to B10 are switched back here, because only they are ever given the Pr sprite.
 if (raycastHit2D.collider.name=="B1"|| raycastHit2D.collider.name=="B2"|| raycastHit2D.collider.name=="B3" || raycastHit2D.collider.name=="B4" || raycastHit2D.collider.name=="B5" || raycastHit2D.collider.name=="B6" || raycastHit2D.collider.name=="B7" || raycastHit2D.collider.name=="B8" || raycastHit2D.collider.name=="B9" || raycastHit2D.collider.name=="B10")
