@@ -28,9 +28,9 @@ public class MainScript : MonoBehaviour
     public Sprite Wr, Pr;
     void Start()
     {
-        // A value of -1 is Unity's SleepTimeout.NeverSleep, so the screen stays on while the app
-        // is open. Children may listen for a long time without touching anything.
-        Screen.sleepTimeout=-1;
+        // The screen stays on while the app is open. Children may listen for a long time without
+        // touching anything.
+        Screen.sleepTimeout=SleepTimeout.NeverSleep;
          // Main selects which clip list every key reads from. It is compared by exact,
          // case-sensitive string match against "Piano", "Organ", "Drum", "Xylophone", "Flute" and
          // "Toys". Any other value makes the keys play nothing, though the highlight still

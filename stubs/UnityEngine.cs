@@ -211,10 +211,16 @@ namespace UnityEngine
         public static bool GetKeyUp(KeyCode key) => keyUp == key;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+        public const int SystemSetting = -2;
+    }
+
     public static class Screen
     {
-        // Starts at the system setting, -2, as the engine's does.
-        public static int sleepTimeout = -2;
+        // Starts at the system setting, as the engine's does.
+        public static int sleepTimeout = SleepTimeout.SystemSetting;
     }
 
     public static class Application
@@ -298,7 +304,7 @@ namespace UnityEngine
             doomed.Clear();
             Input.touch = null;
             Input.keyUp = null;
-            Screen.sleepTimeout = -2;
+            Screen.sleepTimeout = SleepTimeout.SystemSetting;
             Application.quitting = null;
         }
     }
