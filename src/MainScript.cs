@@ -768,7 +768,7 @@ raycastHit2D.collider.GetComponent<Image>().sprite=Pr;
          if(Main=="Piano")
         {
      // A new touch restarts the clip from the start. A finger resting or sliding on the key (Moved)
-     // lets it play through, as the isPlaying guard on the if above skips the row until it ends.
+     // lets it play through, as the isPlaying guard on the if above skips this key until it ends.
      ChildBtn[n].GetComponent<AudioSource>().clip=PianoMain[n];
      ChildBtn[n].GetComponent<AudioSource>().Play();
         }
